@@ -1,0 +1,47 @@
+using UnityEngine;
+
+public class stage1Script : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+
+		}
+
+	// Update is called once per frame
+	void Update () {
+
+				// A click that hits any collider while teisiflg is 0 starts stage 1, with distance
+				// 3980 and playmode 1.
+				if (Input.GetMouseButtonDown (0)) {
+
+						Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
+						RaycastHit hit = new RaycastHit ();
+
+							if (Physics.Raycast (ray, out hit)) {
+
+									if (teisiScript.teisiflg == 0) {
+
+										huranScript.remiliamade = 3980;
+												GameObject target = hit.collider.gameObject;
+												Debug.Log (target.name);
+									remiliaPapa.stagelevel = 1;
+										huranScript.playmode = 1;
+									gyarari1Script.saisei = 1;
+										}
+							}
+				}
+
+		if (huranScript.playmode == 0) {
+						// Shown only in playmode 0.
+						GetComponent<Transform> ().localScale = new Vector3 (0.60f, 0.8f, 1.00f);
+
+				} else {
+						GetComponent<Transform> ().localScale = new Vector3 (0, 0, 0);
+				}
+
+		// Kept at a fixed offset from the corridor so it moves with it.
+		transform.position = new Vector3 (roukaScript.roukax - 1.69f,roukaScript.roukay + 1.35f,roukaScript.roukaz -20.36f);
+
+		
+		}
+}

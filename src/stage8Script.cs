@@ -1,0 +1,68 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Stage 8 button. It sets stage 8 and its travel distance when clicked.
+/// </summary>
+public class stage8Script : MonoBehaviour {
+
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		if (Input.GetMouseButtonDown (0)) {
+			//ボタンを押した時
+			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
+			RaycastHit hit = new RaycastHit();
+
+			if (Physics.Raycast (ray, out hit)) {
+				
+				// Only acts while teisiflg is 0, so a paused or defeated game cannot start a
+				// stage.
+				if (teisiScript.teisiflg == 0) {
+					// Travel distance for stage 8 is 10000.
+					huranScript.remiliamade = 10000; //行動距離7
+
+					GameObject targetObj = hit.collider.gameObject;  
+					Debug.Log(targetObj.name);
+					remiliaPapa.stagelevel = 8; //生成ステージ8
+					huranScript.playmode = 1; //プレイモードに
+					// saisei is set to 1 so regeneration waits until after a game over.
+					gyarari1Script.saisei = 1; //再生成はゲームオーバー後にする
+				}
+		}
+
+
+
+
+
+		}
+
+	
+		if (huranScript.playmode == 0) { //タイトル文字を画面から消す
+			GetComponent<Transform> ().localScale 
+			= new Vector3 (0.6f, 0.8f, 1.0f);
+			// The button is hidden until genkaistage reaches 8.
+			if (huranScript.genkaistage < 8) { //現在のクリアステージより大きかったら消す
+				GetComponent<Transform> ().localScale 
+				= new Vector3 (0.0f, 0.0f, 0.0f);
+			}
+
+		} else {
+			GetComponent<Transform> ().localScale 
+			= new Vector3 (0.0f, 0.0f, 0.0f);
+		}
+
+
+		// Unlike the others, this button uses an x offset of +0.07 and a z offset of +25.44.
+		transform.position = new Vector3 (roukaScript.roukax +0.07f  , roukaScript.roukay + 1.35f , roukaScript.roukaz + 25.44f);
+	
+	}
+
+
+}

@@ -1,0 +1,52 @@
+using UnityEngine;
+
+/// <summary>
+/// All fields are static, so every tama31 object shares one position. It starts higher, at y 1.17.
+/// </summary>
+public class tama31 : MonoBehaviour {
+
+
+	public static float tamax = -0.35f;
+	public static float tamay = 1.17f;
+	public static float tamaz = -121.63f;
+
+	public static float tamaxx;
+	public static float tamayy;
+	public static float tamazz;
+	public static int atariflg;
+
+	// Use this for initialization
+	void Start () {
+
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		//逆に進めていきたい
+		tamaz -= huranScript.tamaidou;
+		// The per-frame z shift follows huranmuki. Values other than ±1 and ±2 add nothing beyond
+		// tamaidou.
+		if( huranScript.huranmuki == 1 )
+		{
+			tamaz -= 0.02f;
+		}
+		if( huranScript.huranmuki == 2 )
+		{
+			tamaz -= 0.05f;
+		}
+		if( huranScript.huranmuki == -1 )
+		{
+			tamaz += 0.02f;
+		}
+		if( huranScript.huranmuki == -2 )
+		{
+			tamaz += 0.05f;
+		}
+
+		transform.position = new Vector3 (tamax, tamay, tamaz);
+		transform.eulerAngles = new Vector3(tamaxx, tamayy, tamazz );
+
+	}
+}
