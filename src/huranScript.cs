@@ -413,8 +413,8 @@ public class huranScript : MonoBehaviour
         //角度　0。180。90。270のベース　-2と-1はRemiliaを前に進める
         if (huranmuki == -2)
 		{
-			// Leaning to the -2 side moves remiliaz up by 0.08. The +2 side moves it down by 0.08,
-			// while both ±1 add 0.025.
+			// Leaning to the -2 side moves remiliaz up by 0.08 and -1 by 0.025. The +2 side moves it
+			// down by 0.08 and +1 by 0.025.
 			remiliaScript.remiliaz+=0.080f;
             //プレイヤの向き　右
             this.GetComponent<Animator>().SetInteger("huranmuki", 2);
@@ -429,7 +429,7 @@ public class huranScript : MonoBehaviour
         }
         else if (huranmuki == 1)
 		{
-			remiliaScript.remiliaz+=0.025f;
+			remiliaScript.remiliaz-=0.025f;
             //プレイヤの向き　左
             this.GetComponent<Animator>().SetInteger("huranmuki", 1);
             huranyy=180;

@@ -10,14 +10,14 @@ public class stage1Script : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-				// A click that hits any collider while teisiflg is 0 starts stage 1, with distance
+				// A click that hits this button while teisiflg is 0 starts stage 1, with distance
 				// 3980 and playmode 1.
 				if (Input.GetMouseButtonDown (0)) {
 
 						Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 						RaycastHit hit = new RaycastHit ();
 
-							if (Physics.Raycast (ray, out hit)) {
+							if (Physics.Raycast (ray, out hit) && hit.collider.gameObject == gameObject) {
 
 									if (teisiScript.teisiflg == 0) {
 

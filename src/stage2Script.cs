@@ -15,9 +15,9 @@ public class stage2Script : MonoBehaviour {
 						Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 						RaycastHit hit = new RaycastHit ();
 			
-						// A click that hits any collider while teisiflg is 0 starts stage 2, with
+						// A click that hits this button while teisiflg is 0 starts stage 2, with
 						// distance 3980 and playmode 1.
-						if (Physics.Raycast (ray, out hit)) {
+						if (Physics.Raycast (ray, out hit) && hit.collider.gameObject == gameObject) {
 			
 							if (teisiScript.teisiflg == 0) {
 			

@@ -21,7 +21,7 @@ public class stage3Script : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 			RaycastHit hit = new RaycastHit();
 
-			if (Physics.Raycast (ray, out hit)) {
+			if (Physics.Raycast (ray, out hit) && hit.collider.gameObject == gameObject) {
 				
 				// Clicks are ignored while paused or defeated, because teisiflg is nonzero then.
 				if (teisiScript.teisiflg == 0) {

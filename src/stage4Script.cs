@@ -20,7 +20,7 @@ public class stage4Script : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 			RaycastHit hit = new RaycastHit();
 
-			if (Physics.Raycast (ray, out hit)) {
+			if (Physics.Raycast (ray, out hit) && hit.collider.gameObject == gameObject) {
 				
 				// A click only counts when teisiflg is 0, so nothing starts while the game is
 				// paused or defeated.

@@ -20,7 +20,7 @@ public class stage5Script : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 			RaycastHit hit = new RaycastHit();
 
-			if (Physics.Raycast (ray, out hit)) {
+			if (Physics.Raycast (ray, out hit) && hit.collider.gameObject == gameObject) {
 				
 				// Ignored unless teisiflg is 0, which means not paused and not defeated.
 				if (teisiScript.teisiflg == 0) {

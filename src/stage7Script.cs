@@ -20,7 +20,7 @@ public class stage7Script : MonoBehaviour {
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 			RaycastHit hit = new RaycastHit();
 
-			if (Physics.Raycast (ray, out hit)) {
+			if (Physics.Raycast (ray, out hit) && hit.collider.gameObject == gameObject) {
 				
 				// Only acts while teisiflg is 0, so a paused or defeated game cannot start a
 				// stage.

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class MorphManager : MonoBehaviour
+{
+  // The model's morph panels that each morph belongs to.
+  public enum PanelType {
+    Base,
+    EyeBrow,
+    Eye,
+    Lip,
+    Other
+  }
+}
