@@ -27,7 +27,7 @@ namespace UnityEngine
     {
         public float x, y, z;
 
-        public Vector3(float x, float y, float z = 0) { this.x = x; this.y = y; this.z = z; }
+        public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 
@@ -143,9 +143,8 @@ namespace UnityEngine
 
     /// <summary>
     /// The engine's part: each frame the colliders follow their objects, Start runs once on every
-    /// active script that has not started, then
-    /// Update on every active started script, in the order they were added, then the animators'
-    /// events that are due. It runs whatever Time.timeScale is.
+    /// active script that has not started, then Update on every active started script, in the order
+    /// they were added, then the animators' events that are due. It runs whatever Time.timeScale is.
     /// </summary>
     public static class PlayerLoop
     {
@@ -156,16 +155,9 @@ namespace UnityEngine
 
         internal static void Register(Component component) { components.Add(component); }
 
-        static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
-
         internal static void Call(MonoBehaviour script, string methodName)
         {
-            MethodInfo method;
-            var key = script.GetType().FullName + "." + methodName;
-            if (!methods.TryGetValue(key, out method))
-            {
-                methods[key] = method = script.GetType().GetMethod(methodName, Any, null, Type.EmptyTypes, null);
-            }
+            var method = script.GetType().GetMethod(methodName, Any, null, Type.EmptyTypes, null);
             if (method != null) method.Invoke(script, null);
         }
 
@@ -236,20 +228,20 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>No sound is made. Play starts the clip; a clip that doesn't loop ends after lengthFrames.</summary>
+    /// <summary>No sound is made. Play starts the clip; a clip that doesn't loop ends after a second (60 frames).</summary>
     public class AudioSource : Component
     {
+        const int LengthFrames = 60;
         int playedAt = -1;
 
         public float volume = 1;
         public bool loop = true;
-        public int lengthFrames = 60;
 
         public void Play() { playedAt = PlayerLoop.frameCount; }
 
         public bool isPlaying
         {
-            get { return playedAt >= 0 && (loop || PlayerLoop.frameCount - playedAt < lengthFrames); }
+            get { return playedAt >= 0 && (loop || PlayerLoop.frameCount - playedAt < LengthFrames); }
         }
     }
 
@@ -257,11 +249,9 @@ namespace UnityEngine
     {
     }
 
+    /// <summary>Carries nothing: Physics.Raycast hits what the host says lies under the pointer.</summary>
     public struct Ray
     {
-        public Vector3 origin;
-
-        public Ray(Vector3 origin) { this.origin = origin; }
     }
 
     public struct RaycastHit
@@ -271,11 +261,9 @@ namespace UnityEngine
 
     public class Camera
     {
-        static readonly Camera main_ = new Camera();
+        public static readonly Camera main = new Camera();
 
-        public static Camera main { get { return main_; } }
-
-        public Ray ScreenPointToRay(Vector3 position) { return new Ray(position); }
+        public Ray ScreenPointToRay(Vector3 position) { return new Ray(); }
     }
 
     public static class Physics

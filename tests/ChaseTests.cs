@@ -30,9 +30,7 @@ public class ChaseTests
     [Fact]
     public void RunningRightReachesRemiliaAndStartsTheEscape()
     {
-        Game.Start();
-        Game.Run("frames 1", "click stage1");
-        huranScript.muteki = 100000;
+        Game.StartChase();
 
         var chase = Game.Run("stick 40 0", "frames 1327");
         Assert.Contains("remiliamade: レミリアまでの距離:-1m", chase);
@@ -47,9 +45,7 @@ public class ChaseTests
     [Fact]
     public void TheStickSetsFacingAndMovesWithinTheCorridor()
     {
-        Game.Start();
-        Game.Run("frames 1", "click stage1");
-        huranScript.muteki = 100000;
+        Game.StartChase();
 
         Game.Run("stick 20 0", "frames 10");
         Assert.Equal(1, huranScript.huranmuki);
@@ -71,9 +67,7 @@ public class ChaseTests
     [Fact]
     public void ReachingTheGoalUnlocksTheNextStageAndSavesIt()
     {
-        Game.Start();
-        Game.Run("frames 1", "click stage1");
-        huranScript.muteki = 100000;
+        Game.StartChase();
         Game.Run("stick 40 0", "frames 1327", "stick -40 0", "frames 1");
         Assert.Equal(2, huranScript.playmode);
 
@@ -113,9 +107,7 @@ public class ChaseTests
     [Fact]
     public void RemiliaClosesInFasterWhenThePlayerStepsRightAndDrainsHpOnceAhead()
     {
-        Game.Start();
-        Game.Run("frames 1", "click stage1");
-        huranScript.muteki = 100000;
+        Game.StartChase();
         huranScript.remiliamade = 0;
         Game.Run("frames 2");
         Assert.Equal(2, huranScript.playmode);

@@ -26,6 +26,14 @@ static class Game
         Scene.Build();
     }
 
+    /// <summary>A new game in stage 1's chase, invincible so that no stray shot hits.</summary>
+    public static void StartChase()
+    {
+        Start();
+        Run("frames 1", "click stage1");
+        huranScript.muteki = 100000;
+    }
+
     /// <summary>Runs the commands and returns the screen after the last.</summary>
     public static string Run(params string[] commands)
     {
