@@ -4,10 +4,5 @@ public class MorphManager : MonoBehaviour
 {
   // The model's morph panels that each morph belongs to.
   public enum PanelType {
-    Base,
-    EyeBrow,
-    Eye,
-    Lip,
-    Other
   }
 }

@@ -113,14 +113,11 @@ namespace UnityEngine
             get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
         }
 
-        public T AddComponent<T>() where T : Component, new() { return (T)Add(new T()); }
-
-        Component Add(Component component)
+        void Add(Component component)
         {
             component.gameObject = this;
             components_.Add(component);
             PlayerLoop.Register(component);
-            return component;
         }
 
         public T GetComponent<T>() where T : Component { return components_.OfType<T>().FirstOrDefault(); }

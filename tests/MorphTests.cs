@@ -3,9 +3,9 @@ using Xunit;
 
 public class MorphTests
 {
-    static T Morph<T>(float weight) where T : MorphBase, new()
+    static T Morph<T>(float weight) where T : MorphBase
     {
-        var morph = new GameObject("morph").AddComponent<T>();
+        var morph = new GameObject("morph", typeof(T)).GetComponent<T>();
         morph.transform.localPosition = new Vector3(0, 0, weight);
         return morph;
     }
