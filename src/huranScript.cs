@@ -402,11 +402,11 @@ public class huranScript : MonoBehaviour
 		{
 			huranmuki=2;
 		}
-		if(-22f <= Joystick.joystickX && Joystick.joystickX < -17f)
+		if(-22f < Joystick.joystickX && Joystick.joystickX < -17f)
 		{
 			huranmuki=-1;
 		}
-		if(Joystick.joystickX < -22f)
+		if(Joystick.joystickX <= -22f)
 		{
 			huranmuki=-2;
 		}

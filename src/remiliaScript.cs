@@ -47,7 +47,7 @@ public class remiliaScript : MonoBehaviour {
 	
 	public void arukiowari(){
 
-		remiliaarukiflg = 1;
+		remiliaarukiflg = 0;
 	}
 	
 

@@ -124,5 +124,12 @@ public class ChaseTests
         Assert.True(remiliaScript.remiliaz < -7);
         Assert.True(huranhpScript.huranhp < 1);
         Assert.Contains("レミリアに追い抜かされている", overtaken);
+
+        // Her stop-walking animation event holds her where she is.
+        Game.Run("stick 0 0");
+        float stopped = remiliaScript.remiliaz;
+        Scene.Find("remiliaPapa").transform.Find("RemiliaScarletVer1.1b").gameObject.SendMessage("arukiowari");
+        Game.Run("frames 10");
+        Assert.Equal(stopped, remiliaScript.remiliaz);
     }
 }
