@@ -22,8 +22,7 @@ public class stage1Script : MonoBehaviour {
 									if (teisiScript.teisiflg == 0) {
 
 										huranScript.remiliamade = 3980;
-												GameObject target = hit.collider.gameObject;
-												Debug.Log (target.name);
+												Debug.Log (hit.collider.gameObject.name);
 									remiliaPapa.stagelevel = 1;
 										huranScript.playmode = 1;
 									gyarari1Script.saisei = 1;

@@ -22,8 +22,7 @@ public class stage2Script : MonoBehaviour {
 							if (teisiScript.teisiflg == 0) {
 			
 							huranScript.remiliamade = 3980;
-													GameObject target = hit.collider.gameObject;
-													Debug.Log (target.name);
+													Debug.Log (hit.collider.gameObject.name);
 						remiliaPapa.stagelevel = 2;
 														huranScript.playmode = 1;
 						gyarari1Script.saisei = 1;

@@ -29,8 +29,7 @@ public class stage3Script : MonoBehaviour {
 					// here.
 					huranScript.remiliamade = 4560; //行動距離5
 
-					GameObject targetObj = hit.collider.gameObject;  
-					Debug.Log(targetObj.name);
+					Debug.Log(hit.collider.gameObject.name);
 					remiliaPapa.stagelevel = 3; //生成ステージ3
 					huranScript.playmode = 1; //プレイモードに
 					// saisei is set to 1 so regeneration waits until after a game over.

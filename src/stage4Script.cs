@@ -28,8 +28,7 @@ public class stage4Script : MonoBehaviour {
 					// Travel distance for stage 4 is 5140.
 					huranScript.remiliamade = 5140; //行動距離5
 
-					GameObject targetObj = hit.collider.gameObject;  
-					Debug.Log(targetObj.name);
+					Debug.Log(hit.collider.gameObject.name);
 					remiliaPapa.stagelevel = 4; //生成ステージ4
 					huranScript.playmode = 1; //プレイモードに
 					// saisei is set to 1 so regeneration waits until after a game over.

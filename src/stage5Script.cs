@@ -27,8 +27,7 @@ public class stage5Script : MonoBehaviour {
 					// Travel distance is 4560 + 1820 = 6380.
 					huranScript.remiliamade = 4560+1820; //行動距離5
 
-					GameObject targetObj = hit.collider.gameObject;  
-					Debug.Log(targetObj.name);
+					Debug.Log(hit.collider.gameObject.name);
 					remiliaPapa.stagelevel = 5; //生成ステージ5
 					huranScript.playmode = 1; //プレイモードに
 					// saisei is set to 1 so regeneration waits until after a game over.

@@ -28,8 +28,7 @@ public class stage6Script : MonoBehaviour {
 					// Travel distance is 7680 - 50 = 7630.
 					huranScript.remiliamade = 7680-50; //行動距離5
 
-					GameObject targetObj = hit.collider.gameObject;  
-					Debug.Log(targetObj.name);
+					Debug.Log(hit.collider.gameObject.name);
 					remiliaPapa.stagelevel = 6; //生成ステージ6
 					huranScript.playmode = 1; //プレイモードに
 					// saisei is set to 1 so regeneration waits until after a game over.

@@ -29,8 +29,7 @@ public class stage7Script : MonoBehaviour {
 					huranScript.remiliamade = 8901; //行動距離7
 
 
-					GameObject targetObj = hit.collider.gameObject;  
-					Debug.Log(targetObj.name);
+					Debug.Log(hit.collider.gameObject.name);
 					remiliaPapa.stagelevel = 7; //生成ステージ7
 					huranScript.playmode = 1; //プレイモードに
 					// saisei is set to 1 so regeneration waits until after a game over.

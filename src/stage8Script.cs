@@ -28,8 +28,7 @@ public class stage8Script : MonoBehaviour {
 					// Travel distance for stage 8 is 10000.
 					huranScript.remiliamade = 10000; //行動距離7
 
-					GameObject targetObj = hit.collider.gameObject;  
-					Debug.Log(targetObj.name);
+					Debug.Log(hit.collider.gameObject.name);
 					remiliaPapa.stagelevel = 8; //生成ステージ8
 					huranScript.playmode = 1; //プレイモードに
 					// saisei is set to 1 so regeneration waits until after a game over.

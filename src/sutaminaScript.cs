@@ -24,7 +24,7 @@ public class sutaminaScript : MonoBehaviour {
 			sutamina = 1;
 
 		}
-		GetComponent<Image> ().fillAmount = (float)sutamina;
+		GetComponent<Image> ().fillAmount = sutamina;
 
 	}
 }
