@@ -13,7 +13,7 @@ public class point1Script : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		GetComponent<UnityEngine.UI.Text>().text=string.Empty + point1;
+		GetComponent<UnityEngine.UI.Text>().text=point1.ToString();
 
 		if (teisiScript.teisiflg == 1) {
 						GetComponent<RectTransform> ().localScale = new Vector3 (1, 1, 1);

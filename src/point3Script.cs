@@ -14,7 +14,7 @@ public class point3Script : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		GetComponent<UnityEngine.UI.Text>().text=string.Empty + point3;
+		GetComponent<UnityEngine.UI.Text>().text=point3.ToString();
 
 				if (teisiScript.teisiflg == 1) {
 						GetComponent<RectTransform> ().localScale = new Vector3 (1, 1, 1);

@@ -14,7 +14,7 @@ public class pointnokoriScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		GetComponent<UnityEngine.UI.Text>().text = string.Empty + pointnokori;
+		GetComponent<UnityEngine.UI.Text>().text = pointnokori.ToString();
 
 				if (teisiScript.teisiflg == 1) {
 						GetComponent<RectTransform> ().localScale = new Vector3 (1, 1, 1);
