@@ -490,8 +490,8 @@ public class huranScript : MonoBehaviour
 		//□判定、角度決定
 
 		//huran座法。角度反映
+		// huranx was clamped to -0.8..1.07 before this frame's move, so it may pass a limit by 0.04.
 		transform.position=new Vector3(huranx,hurany,huranz);
-		// The values are clamped to -0.8..1.07 before being applied here.
 		transform.eulerAngles=new Vector3(huranxx,huranyy,huranzz);
 
 		//プレイヤがレミリアにタッチ時

@@ -32,7 +32,7 @@ public class stage3Script : MonoBehaviour {
 					Debug.Log(hit.collider.gameObject.name);
 					remiliaPapa.stagelevel = 3; //生成ステージ3
 					huranScript.playmode = 1; //プレイモードに
-					// saisei is set to 1 so regeneration waits until after a game over.
+					// saisei = 1 asks gyarari1Script to start the chase music.
 					gyarari1Script.saisei = 1; //再生成はゲームオーバー後にする
 				}
 		}

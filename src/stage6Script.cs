@@ -31,7 +31,7 @@ public class stage6Script : MonoBehaviour {
 					Debug.Log(hit.collider.gameObject.name);
 					remiliaPapa.stagelevel = 6; //生成ステージ6
 					huranScript.playmode = 1; //プレイモードに
-					// saisei is set to 1 so regeneration waits until after a game over.
+					// saisei = 1 asks gyarari1Script to start the chase music.
 					gyarari1Script.saisei = 1; //再生成はゲームオーバー後にする
 				}
 		}

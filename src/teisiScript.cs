@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public class teisiScript : MonoBehaviour {
 
 	/// <summary>
-	/// teisiflg is 0 when running, 1 when paused and 3 when defeated.
+	/// teisiflg is 0 when running, 1 when paused, 2 while the gallery is open and 3 when defeated.
 	/// </summary>
 	public static int teisiflg=0;
 
